@@ -1,0 +1,9 @@
+namespace Peldador.TransApplet80.Batch80
+{
+    public class BatchParameters
+    {
+        public BatchParameters()
+        {
+        }
+    }
+}
