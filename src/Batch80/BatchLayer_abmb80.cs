@@ -305,8 +305,8 @@ namespace Peldador.TransApplet80.Batch80
                 return true;
             }
 
-            bool b1 = (abmb.abmta.reductionValue[5] >= 0) && (abmb.abmta.reductionValue[5] + abmb.abmta.reductionValue[6] <= 100) &&
-                      (abmb.abmta.reductionValue[7] >= 0) && abmb.abmta.reductionValue[7] + abmb.abmta.reductionValue[8] <= 100;
+            bool b1 = (abmb.abmta.reductionValue[5] >= 0) && (abmb.abmta.reductionValue[5] + abmb.abmta.reductionValue[7] <= 100) &&
+                      (abmb.abmta.reductionValue[7] >= 0) && abmb.abmta.reductionValue[6] + abmb.abmta.reductionValue[8] <= 100;
             if (!b1)
             {
                 appendText("Reduction Filter: lookAt area is outside [0,0; 99,99]!\n");

@@ -1,14 +1,14 @@
 using System;
 using System.Text;
-using Peldador.ImagePreProcessing80;
-using Peldador.ReductionFilter80;
-using Peldador.ImageProcessing80;
-using Peldador.ImageSignature80;
-using Peldador.UnsupervisedFilter80;
-using Peldador.BioFilter80;
-using Peldador.NeuralFilter80;
-using Peldador.NeuralNet80;
-using Peldador.NeuralFilterSorted80;
+using Peldador.TransApplet80.ImagePreProcessing80;
+using Peldador.TransApplet80.ReductionFilter80;
+using Peldador.TransApplet80.ImageProcessing80;
+using Peldador.TransApplet80.ImageSignature80;
+using Peldador.TransApplet80.UnsupervisedFilter80;
+using Peldador.TransApplet80.BioFilter80;
+using Peldador.TransApplet80.NeuralFilter80;
+using Peldador.TransApplet80.NeuralNet80;
+using Peldador.TransApplet80.NeuralFilterSorted80;
 using Peldador.TransApplet80.TransAppletParameters;
 
 /// <summary>
