@@ -264,4 +264,17 @@ public class Batch80Tests : IDisposable
         Assert.False(batch.open(5));
         Assert.Contains("Open parameter files fail: 5!", display.Text);
     }
+
+    [Fact]
+    public void OpenFileAndNotesReportAFileThatCannotBeOpened()
+    {
+        string none = Path.Combine(dir, "none.txt");
+        display.Text = "";
+        batch.getMylayer().Com_openFile(none);
+        Assert.Contains("Open file fails!", display.Text);
+
+        display.Text = "";
+        batch.getMylayer().Com_notes(none);
+        Assert.Contains("Open file fails!", display.Text);
+    }
 }
