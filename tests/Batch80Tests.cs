@@ -130,7 +130,9 @@ public class Batch80Tests : IDisposable
         Assert.True(batch.loadExample());
         Assert.Equal(1001, batch.getExecutionCode());
 
-        Assert.True(loadExampleWith());
+        Assert.True(batch.example(100));
+        display.Text = display.Text.Remove(display.Text.IndexOf("End"));
+        Assert.True(batch.load());
         Assert.Contains("bioFilter loaded!", display.Text);
         Assert.Contains("Neural Filter loaded!", display.Text);
     }
@@ -189,8 +191,7 @@ public class Batch80Tests : IDisposable
         for (int k = 0; k < fields.Length; k++)
         {
             if (fields[k].FieldType == typeof(int)) fields[k].SetValue(para, k % 47);
-            else if (fields[k].Name.StartsWith("Additional")) fields[k].SetValue(para, "" + k);
-            else fields[k].SetValue(para, "v" + k);
+            else fields[k].SetValue(para, k + "v");
         }
         para.executionCode = 2002;
         para.imageProcessing_R3 = 1; para.imageProcessing_G3 = 2; para.imageProcessing_B3 = 0;
@@ -236,6 +237,7 @@ public class Batch80Tests : IDisposable
     [Theory]
     [InlineData("executionCode=1001", "executionCode=999", "Header: executionCode is out of range!")]
     [InlineData("imageProcessing_R3=0", "imageProcessing_R3=3", "Image Processing Filter: 7th filter is out of range!")]
+    [InlineData("imageProcessing_R3=0", "imageProcessing_R3=x", "Enter an integer, not x")]
     public void LoadRefusesAValueOutOfItsRange(string from, string to, string message)
     {
         Assert.False(loadExampleWith(from, to));

@@ -732,7 +732,7 @@ namespace Peldador.TransApplet80.Batch80 {
 				return false;
 			}
 			dummy=swString.Substring(sIndex,indexInd-sIndex-1);
-			dummy.Trim();
+			dummy=dummy.Trim();
 			dummy=dummy.ToLower();
 
 			if(canPrint) {

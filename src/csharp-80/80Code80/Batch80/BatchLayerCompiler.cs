@@ -81,7 +81,9 @@ class BatchLayerCompiler
 		bool stringNext()
 			{
 			    bool b;
+			    compiler.isString=true;
 			    b=compiler.nextToken();
+			    compiler.isString=false;
 			    if(!b)
 			    {
 			        appendText("Batch File Error: cannot get a token!\n");
@@ -111,6 +113,7 @@ class BatchLayerCompiler
 			        catch(Exception)
 			        {
 			            appendText("Enter an integer, not "+s+"\n");
+			            return false;
 			        }
 			    
 			    currentIntToken=n;
@@ -394,11 +397,11 @@ class BatchLayerCompiler
 					b=matchNext(abmb.abmta.additionalStringPrompt[a]);
 					if(!b) return false;
 					
-					b=integerNext();
+					b=stringNext();
 					if(!b) return false;
 					
-					abmb.abmta.additionalStringValue[a]=""+currentIntToken;
-					appendText(currentStringToken+"="+currentIntToken+"\n");
+					abmb.abmta.additionalStringValue[a]=currentStringToken;
+					appendText(abmb.abmta.additionalStringPrompt[a]+"="+currentStringToken+"\n");
 				}
 				return true;				
 			}

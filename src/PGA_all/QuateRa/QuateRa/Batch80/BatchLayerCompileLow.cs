@@ -51,9 +51,9 @@ namespace Peldador.TransApplet80.Batch80
 			int iToken=0;
 
 			bool tContinue=true;
-			char[] ca=new char[200];				//	token buffer
+			char[] ca=new char[iBatchLimit-iBatch];				//	token buffer
 
-			while (tContinue && iBatch<iBatchLimit)
+			while (tContinue && (iBatch<iBatchLimit || iState!=0))
 			{
 				switch(iState)
 				{
@@ -61,7 +61,7 @@ namespace Peldador.TransApplet80.Batch80
 						c=sAll[iBatch];
 						if (canPrint) appendText("state 0: "+iBatch+"  "+(char)c+"\n");
 						iBatch++;
-						if (c==' ' || c=='\n' || c=='\t' || c=='=')
+						if (c==' ' || c=='\n' || c=='\r' || c=='\t' || c=='=')
 							iState=0;
 							//	nothing for ' ' or '=' or enter
 						else if (c>=48 && c<=57)			//	'0'--'9'
@@ -84,7 +84,7 @@ namespace Peldador.TransApplet80.Batch80
 						ca[iToken]=(char)c;
 						iToken++;
 				
-						c=sAll[iBatch];
+						c=iBatch<iBatchLimit ? sAll[iBatch] : '\n';
 						if (canPrint) appendText("state 1: "+iBatch+"  "+(char)c+"\n");
 						iBatch++;
 	
@@ -109,11 +109,11 @@ namespace Peldador.TransApplet80.Batch80
 						ca[iToken]=(char)c;
 						iToken++;
 
-						c=sAll[iBatch];
+						c=iBatch<iBatchLimit ? sAll[iBatch] : '\n';
 						if (canPrint) appendText("state 1: "+iBatch+"  "+(char)c+"\n");
 						iBatch++;
 
-						if (c=='\n' || c=='\t' || c=='=')
+						if (c=='\n' || c=='\r' || c=='\t' || c=='=')
 							iState=3;
 						else
 							iState=4;

@@ -238,11 +238,11 @@ namespace Peldador.TransApplet80.Batch80
 			}
 
 
-			abmb.abmbilFile.save(sFile,sOutput);
+			bResult =abmb.abmbilFile.save(sFile,sOutput);
 			sOutput=null;
 			tp=null;
 
-			return true;
+			return bResult;
 		}
 
 		
@@ -490,13 +490,15 @@ namespace Peldador.TransApplet80.Batch80
 
 			try
 			{
-				StreamReader s=new StreamReader(sFileName);
+				using (StreamReader s=new StreamReader(sFileName))
+				{
 				string t;
 
 				t=s.ReadToEnd();
 
 				s.Close();
 				return t;
+				}
 			}
 			catch
 			{

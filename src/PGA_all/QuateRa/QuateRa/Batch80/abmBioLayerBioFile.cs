@@ -108,7 +108,7 @@ namespace Peldador.TransApplet80.Batch80
 		//  Output: input <- a file open to read in
 		//
 		//-------------------------------------------------------------------------
-		public bool setup(StreamReader input, String sFileName)
+		public bool setup(ref StreamReader input, String sFileName)
 		{
 
 			try
