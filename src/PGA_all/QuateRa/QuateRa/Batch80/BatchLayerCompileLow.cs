@@ -12,6 +12,7 @@ namespace Peldador.TransApplet80.Batch80
 		public bool isString;				//	true for next token as string
 		public int iBatch;					//	current pos of sAll
 		private int iBatchLimit;			//	limit of iBatch
+		private char[] ca;					//	token buffer
 
 		//
 		//	Constructor
@@ -35,6 +36,7 @@ namespace Peldador.TransApplet80.Batch80
 			sAll=s;
 			iBatchLimit=sAll.Length;
 			iBatch=0;
+			ca=new char[iBatchLimit];
 		}
 
 		//
@@ -51,7 +53,6 @@ namespace Peldador.TransApplet80.Batch80
 			int iToken=0;
 
 			bool tContinue=true;
-			char[] ca=new char[iBatchLimit-iBatch];				//	token buffer
 
 			while (tContinue && (iBatch<iBatchLimit || iState!=0))
 			{
