@@ -236,7 +236,7 @@ namespace Peldador.TransApplet80.Batch80
 
         public int getExecutionCode()
         {
-            return ((TransAppletParametersData)(abmblayer.tranAppletPara)).executionCode;
+            return abmblayer.tranAppletPara.executionCode;
         }
 
         public bool setFilePath(string s)

@@ -33,14 +33,12 @@ namespace Peldador.TransApplet80.Batch80
     /// </summary>
     public class BatchLayer : BatchLayerLow
     {
-        internal Batch80 a;
         internal Constant cst;
 
         public BatchLayer(Batch80 a1)
             : base(a1)
         {
             cst = new Constant();
-            a = a1;
             //toolbox
             try
             {
@@ -48,7 +46,7 @@ namespace Peldador.TransApplet80.Batch80
                 abmbf = new BatchLayerOpen(this);
                 abmbc = new BatchLayerCompiler(this);
                 abmbl = new BatchLayerLoad(this);
-                batchRun = new BatchRun.BatchRun((Peldador.TransApplet80.Batch80.Batch80)a);
+                batchRun = new BatchRun.BatchRun(a);
                 abmbdc = new BatchLayerDataCheck(this);
                 abmbsw = new BatchLayerSW(this);
                 abmbilFile = new abmBioLayerBioFile(a1.h70.getRichTextBox());
@@ -70,7 +68,7 @@ namespace Peldador.TransApplet80.Batch80
                 }
             }
 
-            if (b) ((TransAppletParametersData)tranAppletPara).executionCode = x;
+            if (b) tranAppletPara.executionCode = x;
         }
 
         internal bool save(int i)
@@ -146,15 +144,15 @@ namespace Peldador.TransApplet80.Batch80
             bool b = false;
             if (load())
             {
-                b = batchRun.run(((TransAppletParametersData)tranAppletPara).executionCode);
+                b = batchRun.run(tranAppletPara.executionCode);
             }
             if (b)
             {
-                ((TransAppletParametersData)tranAppletPara).batchStatus = 1;
+                tranAppletPara.batchStatus = 1;
             }
             else
             {
-                ((TransAppletParametersData)tranAppletPara).batchStatus = 0;
+                tranAppletPara.batchStatus = 0;
             }
             return b;
         }
@@ -207,7 +205,7 @@ namespace Peldador.TransApplet80.Batch80
 
         public void parameter1(int i)
         {
-            appendText("Execution Code = " + ((TransAppletParametersData)tranAppletPara).executionCode + "\n");
+            appendText("Execution Code = " + tranAppletPara.executionCode + "\n");
         }
 
     }
