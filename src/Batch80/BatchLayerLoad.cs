@@ -353,7 +353,7 @@ namespace Peldador.TransApplet80.Batch80 {
 		}
 
 		public bool setSliddingWindow(string swString) {
-			string girl="";
+			string rest="";
 			string tempindexstring="";
 			string radiusindexstring="";
 			string relativeRadiusindexstring="";
@@ -430,32 +430,32 @@ namespace Peldador.TransApplet80.Batch80 {
 			int [] newrindex=new int[m];
 			int [] newtindex=new int[m];
 
-			girl=radiusindexstring;
+			rest=radiusindexstring;
 
 			if(m>0) {
 				try {
 					indexInd=0;
 					int j;
 					for(int i=0;i<(m-2);i++) {
-						j=girl.IndexOf("\t");
-						tempindexstring=girl.Substring(indexInd,j-indexInd);
-						girl=girl.Substring(j+1);
+						j=rest.IndexOf("\t");
+						tempindexstring=rest.Substring(indexInd,j-indexInd);
+						rest=rest.Substring(j+1);
 						newindex[i]=int.Parse(tempindexstring);
 					}
-					girl=relativeRadiusindexstring;
+					rest=relativeRadiusindexstring;
 
 					for(int i=0;i<(m-2);i++) {
-						j=girl.IndexOf("\t");
-						tempindexstring=girl.Substring(indexInd,j-indexInd);
-						girl=girl.Substring(j+1);
+						j=rest.IndexOf("\t");
+						tempindexstring=rest.Substring(indexInd,j-indexInd);
+						rest=rest.Substring(j+1);
 						newrindex[i]=int.Parse(tempindexstring);
 					}
 
-					girl=typeindexstring;
+					rest=typeindexstring;
 					for(int i=0;i<(m-2);i++) {
-						j=girl.IndexOf("\t");
-						tempindexstring=girl.Substring(indexInd,j-indexInd);
-						girl=girl.Substring(j+1);
+						j=rest.IndexOf("\t");
+						tempindexstring=rest.Substring(indexInd,j-indexInd);
+						rest=rest.Substring(j+1);
 						newtindex[i]=int.Parse(tempindexstring);
 					}
 				}
@@ -475,7 +475,7 @@ namespace Peldador.TransApplet80.Batch80 {
 		}
 
 		public bool setSliddingWindow2(string swString) {
-			string girl="";
+			string rest="";
 			string tempindexstring="";
 			string radiusindexstring="";
 			string relativeRadiusindexstring="";
@@ -552,32 +552,32 @@ namespace Peldador.TransApplet80.Batch80 {
 			int [] newrindex=new int[m];
 			int [] newtindex=new int[m];
 
-			girl=radiusindexstring;
+			rest=radiusindexstring;
 
 			if(m>0) {
 				try {
 					indexInd=0;
 					int j;
 					for(int i=0;i<(m-2);i++) {
-						j=girl.IndexOf("\t");
-						tempindexstring=girl.Substring(indexInd,j-indexInd);
-						girl=girl.Substring(j+1);
+						j=rest.IndexOf("\t");
+						tempindexstring=rest.Substring(indexInd,j-indexInd);
+						rest=rest.Substring(j+1);
 						newindex[i]=int.Parse(tempindexstring);
 					}
-					girl=relativeRadiusindexstring;
+					rest=relativeRadiusindexstring;
 
 					for(int i=0;i<(m-2);i++) {
-						j=girl.IndexOf("\t");
-						tempindexstring=girl.Substring(indexInd,j-indexInd);
-						girl=girl.Substring(j+1);
+						j=rest.IndexOf("\t");
+						tempindexstring=rest.Substring(indexInd,j-indexInd);
+						rest=rest.Substring(j+1);
 						newrindex[i]=int.Parse(tempindexstring);
 					}
 
-					girl=typeindexstring;
+					rest=typeindexstring;
 					for(int i=0;i<(m-2);i++) {
-						j=girl.IndexOf("\t");
-						tempindexstring=girl.Substring(indexInd,j-indexInd);
-						girl=girl.Substring(j+1);
+						j=rest.IndexOf("\t");
+						tempindexstring=rest.Substring(indexInd,j-indexInd);
+						rest=rest.Substring(j+1);
 						newtindex[i]=int.Parse(tempindexstring);
 					}
 				}
@@ -590,7 +590,7 @@ namespace Peldador.TransApplet80.Batch80 {
 		}
 
 		public bool setAdvSliddingWindow(string swString) {
-			string girl="";
+			string rest="";
 			string tempindexstring="";
 			string dummy="";
 
@@ -655,22 +655,22 @@ namespace Peldador.TransApplet80.Batch80 {
 //dataline1.
 
 					indexInd=swString.IndexOf('\n',sIndex);
-					girl=swString.Substring(sIndex,indexInd-sIndex);
+					rest=swString.Substring(sIndex,indexInd-sIndex);
 					sIndex=indexInd+1;
 					for(n1=0;n1<m;n1++) {
-						n2=girl.IndexOf("\t");
-						tempindexstring=girl.Substring(0,n2);
-						girl=girl.Substring(n2+1);
+						n2=rest.IndexOf("\t");
+						tempindexstring=rest.Substring(0,n2);
+						rest=rest.Substring(n2+1);
 						newindex[n][n1]=int.Parse(tempindexstring);
 					}
 //dataline2.
 					indexInd=swString.IndexOf('\n',sIndex);
-					girl=swString.Substring(sIndex,indexInd-sIndex);
+					rest=swString.Substring(sIndex,indexInd-sIndex);
 					sIndex=indexInd+1;
 					for(n1=0;n1<m;n1++) {
-						n2=girl.IndexOf("\t");
-						tempindexstring=girl.Substring(0,n2);
-						girl=girl.Substring(n2+1);
+						n2=rest.IndexOf("\t");
+						tempindexstring=rest.Substring(0,n2);
+						rest=rest.Substring(n2+1);
 						newrindex[n][n1]=int.Parse(tempindexstring);
 					}
 				}//for
@@ -717,7 +717,7 @@ namespace Peldador.TransApplet80.Batch80 {
 		}
 
 		public bool setAdvSliddingWindow2(string swString) {
-			string girl="";
+			string rest="";
 			string tempindexstring="";
 			string dummy="";
 
@@ -784,22 +784,22 @@ namespace Peldador.TransApplet80.Batch80 {
 //dataline1.
 					
 					indexInd=swString.IndexOf('\n',sIndex);
-					girl=swString.Substring(sIndex,indexInd-sIndex+1);
+					rest=swString.Substring(sIndex,indexInd-sIndex+1);
 					sIndex=indexInd+1;
 					for(n1=0;n1<m;n1++) {
-						n2=girl.IndexOf("\t");
-						tempindexstring=girl.Substring(0,n2);
-						girl=girl.Substring(n2+1);
+						n2=rest.IndexOf("\t");
+						tempindexstring=rest.Substring(0,n2);
+						rest=rest.Substring(n2+1);
 						newindex[n][n1]=int.Parse(tempindexstring);
 					}
 //dataline2.
 					indexInd=swString.IndexOf('\n',sIndex);
-					girl=swString.Substring(sIndex,indexInd-sIndex);
+					rest=swString.Substring(sIndex,indexInd-sIndex);
 					sIndex=indexInd+1;
 					for(n1=0;n1<m;n1++) {
-						n2=girl.IndexOf("\t");
-						tempindexstring=girl.Substring(0,n2);
-						girl=girl.Substring(n2+1);
+						n2=rest.IndexOf("\t");
+						tempindexstring=rest.Substring(0,n2);
+						rest=rest.Substring(n2+1);
 						newrindex[n][n1]=int.Parse(tempindexstring);
 					}
 				}//for
