@@ -102,7 +102,7 @@ namespace Peldador.TransApplet80.Batch80
 			return true;
 		}
 
-		//	setup file		--done
+		//	setup file
 		//
 		//	Input:	fileinput1 <- the path the file
 		//  Output: input <- a file open to read in
@@ -125,7 +125,7 @@ namespace Peldador.TransApplet80.Batch80
 			return true;
 		}
 
-		//	Close File and flush buffers   --done
+		//	Close File and flush buffers
 		//
 		//	Input:	input <- a file open to read in
 		//
