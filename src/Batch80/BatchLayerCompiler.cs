@@ -46,7 +46,6 @@ class BatchLayerCompiler
 				
 				setText("");
 				
-				compiler=null;
 				compiler=new BatchLayerCompilerLow(abmb, sAll);
 
 				compiler.isString=false;
@@ -90,8 +89,7 @@ class BatchLayerCompiler
 			        return false;
 			    }
 			        
-			    string s=compiler.sNext;
-			    currentStringToken=s;
+			    currentStringToken=compiler.sNext;
 			    return true;
 			}
 	

@@ -200,7 +200,6 @@ namespace Peldador.TransApplet80.Batch80
 			}
 
 			bResult =abmb.abmbilFile.save(sFile,sOutput);
-			sOutput=null;
 			tp=null;
 
 			return bResult;
@@ -239,7 +238,6 @@ namespace Peldador.TransApplet80.Batch80
 
 
 			bResult =abmb.abmbilFile.save(sFile,sOutput);
-			sOutput=null;
 			tp=null;
 
 			return bResult;

@@ -30,8 +30,7 @@ namespace Peldador.TransApplet80.Batch80
 		{
 			int j;
 
-			abmBioLayerBioDataSW xData=new abmBioLayerBioDataSW();
-			xData=abmb.a.bf70.getBT().getAbmbilsw();
+			abmBioLayerBioDataSW xData=abmb.a.bf70.getBT().getAbmbilsw();
 
 			StringBuilder sBuffer=new StringBuilder();
 			sBuffer.Append(""+abmb.a.bf70.isTrained()+"\n");
